@@ -1,0 +1,17 @@
+using ProtoBuf;
+
+namespace Unicorn.Gateway.Api.Events.Admin
+{
+    // EVENT VERSIONING:
+    // DO NOT change or remove values from this class.
+    // Since it is serialized, it is important to maintain backwards compatibility.
+
+    [ProtoContract]
+    public class AdminCurrentLoginBoardAdvanced : DomainEvent
+    {
+        [ProtoMember(1)]
+        public int Days { get; set; }
+        [ProtoMember(2)]
+        public int CoolDownTime { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using ProtoBuf;
+
+namespace Unicorn.Gateway.Api.Events
+{
+  [ProtoContract]
+  public class BeastQuestReset : DomainEvent
+  {
+    [ProtoMember(1)]
+    public string CaseId { get; set; }
+    [ProtoMember(2)]
+    public string QuestId { get; set; }
+  }
+}

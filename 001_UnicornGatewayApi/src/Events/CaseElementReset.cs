@@ -1,0 +1,14 @@
+using ProtoBuf;
+
+namespace Unicorn.Gateway.Api.Events
+{
+
+    [ProtoContract]
+    public class CaseElementReset : DomainEvent
+    {
+        [ProtoMember(1)]
+        public string CaseId { get; set; }
+        [ProtoMember(2)]
+        public string ElementId { get; set; }
+    }
+}

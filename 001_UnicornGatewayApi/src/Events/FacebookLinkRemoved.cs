@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace Unicorn.Gateway.Api.Events
+{
+    [ProtoContract]
+    public class FacebookLinkRemoved : DomainEvent
+    {
+        [ProtoMember(1)]
+        public string FacebookId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Unicorn.Gateway.Api.Events
+{
+    public class ForceCommitHistoryReset : DomainEvent
+    {
+        public int ToStreamVersion { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using ProtoBuf;
+
+namespace Unicorn.Gateway.Api.Events
+{
+    [ProtoContract]
+    public class InGameStoreOfferPurchased : DomainEvent
+    {
+        [ProtoMember(1)]
+        public int HardCurrencySpent { get; set; }
+        [ProtoMember(2)]
+        public int HardCurrencyPreviousBalance { get; set; }
+        [ProtoMember(3)]
+        public string StoreOfferId { get; set; }
+    }
+}

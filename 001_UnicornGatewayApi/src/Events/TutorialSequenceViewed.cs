@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace Unicorn.Gateway.Api.Events
+{
+    [ProtoContract]
+    public class TutorialSequenceViewed : DomainEvent
+    {
+        [ProtoMember(1)]
+        public string Id { get; set; }
+    }
+}
