@@ -1,5 +1,4 @@
 using ProtoBuf;
-using Unicorn.Gateway.Api.State;
 
 namespace Unicorn.Gateway.Api.Events.Server
 {
