@@ -14,13 +14,15 @@ using Unicorn.Gateway.Api.Events;
 using Unicorn.Gateway.Api.Commands;
 using Unicorn.Gateway.Api.Dto;
 
+namespace Unicorn.Gateway.CompiledProtocol;
+
 public sealed partial class GatewayProtocolSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// tag is the number of the object's type, input is the message as an object, and output is the
     /// writer that receives the bytes. Every matched case returns straight after its write, so at
     /// most one Write overload runs per call, and nothing after the switch runs for a known key.
     /// </summary>
-    protected internal override void Serialize(int tag, object input, ProtoBuf.ProtoWriter output) {
+    protected override void Serialize(int tag, object input, ProtoBuf.ProtoWriter output) {
         // The cast in each case gives the object the static type that its Write overload takes,
         // and without it the call would bind to no overload at all. For example, tag 0 with an
         // EnergyGranted object casts it and runs Write(EnergyGranted, ProtoWriter). If tag and
@@ -476,6 +478,155 @@ public sealed partial class GatewayProtocolSerializer : ProtoBuf.Meta.TypeModel 
                 // call is only there to satisfy the switch rules.
                 ThrowUnexpectedType(input.GetType());
                 break;
+        }
+    }
+
+    /// <summary>
+    /// The reading twin of Serialize: the key picks the case, the cast recovers the static type, and
+    /// the Read overload for that type fills the object passed in or creates one.
+    /// </summary>
+    protected override object Deserialize(int tag, object input, ProtoBuf.ProtoReader source) {
+        switch(tag) {
+            case 0: return Read((Unicorn.Gateway.Api.Events.EnergyGranted)input, source);
+            case 1: return Read((Unicorn.Gateway.Api.Events.GatewayVersionUpdated)input, source);
+            case 2: return Read((Unicorn.Gateway.Api.Events.GUIScreenChanged)input, source);
+            case 3: return Read((Unicorn.Gateway.Api.Events.InGameStoreOfferPurchasedV2)input, source);
+            case 4: return Read((Unicorn.Gateway.Api.Events.PerformanceData)input, source);
+            case 5: return Read((Unicorn.Gateway.Api.Events.FacebookLinkRemoved)input, source);
+            case 6: return Read((Unicorn.Gateway.Api.Events.AnalyticsSetFlag)input, source);
+            case 7: return Read((Unicorn.Gateway.Api.Events.AnalyticsSetString)input, source);
+            case 8: return Read((Unicorn.Gateway.Api.Events.CaseElementReset)input, source);
+            case 9: return Read((Unicorn.Gateway.Api.Events.CaseElementSkipped)input, source);
+            case 10: return Read((Unicorn.Gateway.Api.Events.AccountForcelinkedWithFacebook)input, source);
+            case 11: return Read((Unicorn.Gateway.Api.Events.AccountLinkedWithFacebook)input, source);
+            case 12: return Read((Unicorn.Gateway.Api.Events.EnergyGifted)input, source);
+            case 13: return Read((Unicorn.Gateway.Api.Events.HiddenObjectSceneStarted)input, source);
+            case 14: return Read((Unicorn.Gateway.Api.Events.InGameStoreOfferPurchased)input, source);
+            case 15: return Read((Unicorn.Gateway.Api.Events.MailboxMessageConsumed)input, source);
+            case 16: return Read((Unicorn.Gateway.Api.Events.MailboxMessageDiscarded)input, source);
+            case 17: return Read((Unicorn.Gateway.Api.Events.MailboxMessageReceived)input, source);
+            case 18: return Read((Unicorn.Gateway.Api.Events.PotionGranted)input, source);
+            case 19: return Read((Unicorn.Gateway.Api.Events.PotionIngredientGranted)input, source);
+            case 20: return Read((Unicorn.Gateway.Api.Events.EnergyRecharged)input, source);
+            case 21: return Read((Unicorn.Gateway.Api.Events.ShopOfferDisplayed)input, source);
+            case 22: return Read((Unicorn.Gateway.Api.Events.SoftCurrencyGranted)input, source);
+            case 23: return Read((Unicorn.Gateway.Api.Events.TutorialSequenceStarted)input, source);
+            case 24: return Read((Unicorn.Gateway.Api.Events.UpgradePurchasedV2)input, source);
+            case 25: return Read((Unicorn.Gateway.Api.Events.UserLevelledUp)input, source);
+            case 26: return Read((Unicorn.Gateway.Api.Events.AdminEnergyRewarded)input, source);
+            case 27: return Read((Unicorn.Gateway.Api.Events.BeastQuestCompleted)input, source);
+            case 28: return Read((Unicorn.Gateway.Api.Events.BeastQuestConditionMet)input, source);
+            case 29: return Read((Unicorn.Gateway.Api.Events.BeastQuestRewardAccepted)input, source);
+            case 30: return Read((Unicorn.Gateway.Api.Events.BeastQuestReset)input, source);
+            case 31: return Read((Unicorn.Gateway.Api.Events.BeastQuestStarted)input, source);
+            case 32: return Read((Unicorn.Gateway.Api.Events.CaseElementCompleted)input, source);
+            case 33: return Read((Unicorn.Gateway.Api.Events.CaseElementStarted)input, source);
+            case 34: return Read((Unicorn.Gateway.Api.Events.CheatCaseElementCompleted)input, source);
+            case 35: return Read((Unicorn.Gateway.Api.Events.CheatEnergyChanged)input, source);
+            case 36: return Read((Unicorn.Gateway.Api.Events.CheatLevelProgressChanged)input, source);
+            case 37: return Read((Unicorn.Gateway.Api.Events.CheatHardCurrencyChanged)input, source);
+            case 38: return Read((Unicorn.Gateway.Api.Events.CheatPotionCountChanged)input, source);
+            case 39: return Read((Unicorn.Gateway.Api.Events.CheatPotionIngredientCountChanged)input, source);
+            case 40: return Read((Unicorn.Gateway.Api.Events.CheatPotionKnowledgeChanged)input, source);
+            case 41: return Read((Unicorn.Gateway.Api.Events.CheatSoftCurrencyChanged)input, source);
+            case 42: return Read((Unicorn.Gateway.Api.Events.GamefuelVersionChanged)input, source);
+            case 43: return Read((Unicorn.Gateway.Api.Events.IdentityChanged)input, source);
+            case 44: return Read((Unicorn.Gateway.Api.Events.InSceneBonusItemFound)input, source);
+            case 45: return Read((Unicorn.Gateway.Api.Events.MinigameCompleted)input, source);
+            case 46: return Read((Unicorn.Gateway.Api.Events.PartnerActivated)input, source);
+            case 47: return Read((Unicorn.Gateway.Api.Events.PotionBrewed)input, source);
+            case 48: return Read((Unicorn.Gateway.Api.Events.PotionsConsumed)input, source);
+            case 49: return Read((Unicorn.Gateway.Api.Events.SceneCompleted)input, source);
+            case 50: return Read((Unicorn.Gateway.Api.Events.SceneStarted)input, source);
+            case 51: return Read((Unicorn.Gateway.Api.Events.TutorialSequenceViewed)input, source);
+            case 52: return Read((Unicorn.Gateway.Api.Events.UpgradePurchased)input, source);
+            case 53: return Read((Unicorn.Gateway.Api.Events.UserInitialised)input, source);
+            case 54: return Read((Unicorn.Gateway.Api.Events.Server.ExternalOfferPurchased)input, source);
+            case 55: return Read((Unicorn.Gateway.Api.Events.Server.HardCurrencyPurchased)input, source);
+            case 56: return Read((Unicorn.Gateway.Api.Events.Server.MonthlyLoginBoardOpened)input, source);
+            case 57: return Read((Unicorn.Gateway.Api.Events.Server.MonthlyLoginBoardCompleted)input, source);
+            case 58: return Read((Unicorn.Gateway.Api.Events.Server.MonthlyLoginRewardCollected)input, source);
+            case 59: return Read((Unicorn.Gateway.Api.Events.Server.TimeCheatingDetected)input, source);
+            case 60: return Read((Unicorn.Gateway.Api.Events.Server.UserLoggedIn)input, source);
+            case 61: return Read((Unicorn.Gateway.Api.Events.Admin.AdminCurrentLoginBoardReset)input, source);
+            case 62: return Read((Unicorn.Gateway.Api.Events.Admin.AdminCurrentLoginBoardAdvanced)input, source);
+            case 63: return Read((Unicorn.Gateway.Api.Events.Admin.AdminLevelProgressChanged)input, source);
+            case 64: return Read((Unicorn.Gateway.Api.Events.Admin.AdminXpGranted)input, source);
+            case 65: return Read((Unicorn.Gateway.Api.Events.Admin.AdminSoftCurrencyGranted)input, source);
+            case 66: return Read((Unicorn.Gateway.Api.Events.Admin.AdminHardCurrencyGranted)input, source);
+            case 67: return Read((Unicorn.Gateway.Api.Events.ForceCommitHistoryReset)input, source);
+            case 68: return Read((Unicorn.Gateway.Api.Events.DomainEvent)input, source);
+            case 69: return Read(input as Unicorn.Gateway.Api.Events.ItemFound? ?? default, source);
+            case 70: return Read((Unicorn.Gateway.Api.Commands.ForceLinkWithFacebook)input, source);
+            case 71: return Read((Unicorn.Gateway.Api.Commands.ForceCommitUserProfileChanges)input, source);
+            case 72: return Read((Unicorn.Gateway.Api.Commands.LinkWithFacebook)input, source);
+            case 73: return Read((Unicorn.Gateway.Api.Commands.RedeemExternalOfferPurchase)input, source);
+            case 74: return Read((Unicorn.Gateway.Api.Commands.RedeemExternalOfferPurchaseResponse)input, source);
+            case 75: return Read((Unicorn.Gateway.Api.Commands.LoginWithDeviceId)input, source);
+            case 76: return Read((Unicorn.Gateway.Api.Commands.CommitUserProfileChanges)input, source);
+            case 77: return Read((Unicorn.Gateway.Api.Commands.CommitUserProfileChangesResponse)input, source);
+            case 78: return Read((Unicorn.Gateway.Api.Dto.AskForEnergyRequest)input, source);
+            case 79: return Read((Unicorn.Gateway.Api.Dto.GiveEnergyRequest)input, source);
+            case 80: return Read((Unicorn.Gateway.Api.Dto.AskForEnergyResponse)input, source);
+            case 81: return Read((Unicorn.Gateway.Api.Dto.CurrentMonthlyLoginBoard)input, source);
+            case 82: return Read((Unicorn.Gateway.Api.Dto.FacebookFriendsResult)input, source);
+            case 83: return Read((Unicorn.Gateway.Api.Dto.FacebookFriendResult)input, source);
+            case 84: return Read((Unicorn.Gateway.Api.Dto.ForceLinkWithFacebookResult)input, source);
+            case 85: return Read((Unicorn.Gateway.Api.Dto.FacebookLinkResult)input, source);
+            case 86: return Read((Unicorn.Gateway.Api.Dto.AnalyticsData)input, source);
+            case 87: return Read((Unicorn.Gateway.Api.Dto.ClientUserProfileAggregate)input, source);
+            case 88: return Read((Unicorn.Gateway.Api.Dto.GameContentInfo)input, source);
+            case 89: return Read((Unicorn.Gateway.Api.Dto.GiveEnergyResponse)input, source);
+            case 90: return Read(input as Unicorn.Gateway.Api.Dto.GlobalErrorCodes? ?? default, source);
+            case 91: return Read((Unicorn.Gateway.Api.Dto.LoginRewardsResponse)input, source);
+            case 92: return Read((Unicorn.Gateway.Api.Dto.MailboxMessage)input, source);
+            case 93: return Read((Unicorn.Gateway.Api.Dto.AndroidPurchaseReceipt)input, source);
+            case 94: return Read((Unicorn.Gateway.Api.Dto.MonthlyLoginDeltas)input, source);
+            case 95: return Read((Unicorn.Gateway.Api.Dto.ShopData)input, source);
+            case 96: return Read((Unicorn.Gateway.Api.Dto.ShopSection)input, source);
+            case 97: return Read((Unicorn.Gateway.Api.Dto.InGameShopOffer)input, source);
+            case 98: return Read((Unicorn.Gateway.Api.Dto.ExternalShopOffer)input, source);
+            case 99: return Read((Unicorn.Gateway.Api.Dto.UserProfileAggregateChanges)input, source);
+            case 100: return Read((Unicorn.Gateway.Api.Dto.Gift)input, source);
+            case 101: return Read((Unicorn.Gateway.Api.Dto.AggregateStreamInfo)input, source);
+            case 102: return Read((Unicorn.Gateway.Api.Dto.BeastQuest)input, source);
+            case 103: return Read((Unicorn.Gateway.Api.Dto.CaseData)input, source);
+            case 104: return Read((Unicorn.Gateway.Api.Dto.CaseElement)input, source);
+            case 105: return Read((Unicorn.Gateway.Api.Dto.UserProfileAggregateDto)input, source);
+            case 106: return Read((Unicorn.Gateway.Api.Dto.LoginResult)input, source);
+            case 107: return Read((Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings)input, source);
+            case 108: return Read((Unicorn.Gateway.Api.Dto.Rewards)input, source);
+            case 109: return Read((Unicorn.Gateway.Api.Dto.SceneData)input, source);
+            case 110: return Read((Unicorn.Gateway.Api.Dto.UserProfileAggregateSnapshot)input, source);
+            case 111: return Read((Unicorn.Gateway.Api.Dto.ShopOfferHistory)input, source);
+            case 112: return Read(input as Unicorn.Gateway.Api.Dto.IdentityType? ?? default, source);
+            case 113: return Read(input as Unicorn.Gateway.Api.Dto.SceneType? ?? default, source);
+            case 114: return Read(input as Unicorn.Gateway.Api.Events.Server.ShopOfferType? ?? default, source);
+            case 115: return Read(input as Unicorn.Gateway.Api.Events.Server.TimeCheatingType? ?? default, source);
+            case 116: return Read(input as Unicorn.Gateway.Api.Events.Server.DailyBonusLoginType? ?? default, source);
+            case 117: return Read(input as Unicorn.Gateway.Api.Commands.ForceLinkTarget? ?? default, source);
+            case 118: return Read(input as Unicorn.Gateway.Api.Commands.RedeemExternalOfferPurchaseStatusCode? ?? default, source);
+            case 119: return Read(input as Unicorn.Gateway.Api.Commands.CommitUserProfileChangesStatusCode? ?? default, source);
+            case 120: return Read(input as Unicorn.Gateway.Api.Dto.EnergyRequestResponseStatusCode? ?? default, source);
+            case 121: return Read(input as Unicorn.Gateway.Api.Dto.FacebookFriendsResponseStatusCode? ?? default, source);
+            case 122: return Read(input as KeyValuePair<string, int>? ?? default, source);
+            case 123: return Read(input as Unicorn.Gateway.Api.Dto.FacebookForceLinkStatusCode? ?? default, source);
+            case 124: return Read(input as Unicorn.Gateway.Api.Dto.FacebookLinkStatusCode? ?? default, source);
+            case 125: return Read(input as KeyValuePair<string, string>? ?? default, source);
+            case 126: return Read(input as Unicorn.Gateway.Api.Dto.GiveEnergyResponseStatusCode? ?? default, source);
+            case 127: return Read(input as Unicorn.Gateway.Api.Dto.GiftType? ?? default, source);
+            case 128: return Read(input as Unicorn.Gateway.Api.Dto.BeastQuestState? ?? default, source);
+            case 129: return Read(input as KeyValuePair<string, SceneData>? ?? default, source);
+            case 130: return Read(input as KeyValuePair<string, CaseElement>? ?? default, source);
+            case 131: return Read(input as KeyValuePair<string, BeastQuest>? ?? default, source);
+            case 132: return Read(input as Unicorn.Gateway.Api.Dto.CaseElementState? ?? default, source);
+            case 133: return Read(input as Unicorn.Gateway.Api.Dto.FacebookLinkStatus? ?? default, source);
+            case 134: return Read(input as KeyValuePair<string, CaseData>? ?? default, source);
+            case 135: return Read(input as KeyValuePair<string, DateTime>? ?? default, source);
+            case 136: return Read(input as KeyValuePair<string, ShopOfferHistory>? ?? default, source);
+            default:
+                ThrowUnexpectedType(input?.GetType());
+                return null;
         }
     }
 }

@@ -12,6 +12,8 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
+namespace Unicorn.Gateway.CompiledProtocol;
+
 public sealed partial class GatewayProtocolSerializer : TypeModel
 {
 	/// <summary>
@@ -70,22 +72,22 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 						value = created;
 					}
 					// The wire numbers are 1 to 4 with nothing at 0. For example, raw 3 becomes
-					// Started, while raw 0 or 5 reaches the default branch and raises an enum
+					// Skipped, while raw 0 or 5 reaches the default branch and raises an enum
 					// error through the reader.
 					int rawState = reader.ReadInt32();
 					switch (rawState)
 					{
 					case 1:
-						readState = global::Unicorn.Gateway.Api.Dto.CaseElementState.Locked;
+						readState = global::Unicorn.Gateway.Api.Dto.CaseElementState.InProgress;
 						break;
 					case 2:
-						readState = global::Unicorn.Gateway.Api.Dto.CaseElementState.Unlocked;
+						readState = global::Unicorn.Gateway.Api.Dto.CaseElementState.Completed;
 						break;
 					case 3:
-						readState = global::Unicorn.Gateway.Api.Dto.CaseElementState.Started;
+						readState = global::Unicorn.Gateway.Api.Dto.CaseElementState.Skipped;
 						break;
 					case 4:
-						readState = global::Unicorn.Gateway.Api.Dto.CaseElementState.Completed;
+						readState = global::Unicorn.Gateway.Api.Dto.CaseElementState.Reset;
 						break;
 					default:
 						reader.ThrowEnumException(typeof(global::Unicorn.Gateway.Api.Dto.CaseElementState), rawState);
@@ -320,20 +322,20 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 		ProtoBuf.BclHelpers.WriteDateTime(installDate, writer);
 		global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus facebookLinkStatus = value.FacebookLinkStatus;
 		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-		// The enum is mapped to explicit wire numbers 0 to 3 rather than cast, so the encoding
-		// does not depend on the enum's underlying values.
+		// The enum is mapped member by member to wire numbers 0 to 3, each the value the member
+		// declares, as protobuf-net writes an enum.
 		switch (facebookLinkStatus)
 		{
-		case global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.NotLinked:
+		case global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.UnKnown:
 			ProtoWriter.WriteInt32(0, writer);
 			break;
-		case global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.Linked:
+		case global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.NotLinked:
 			ProtoWriter.WriteInt32(1, writer);
 			break;
-		case global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.LinkedToAnotherUser:
+		case global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.Linked:
 			ProtoWriter.WriteInt32(2, writer);
 			break;
-		case global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.Unlinked:
+		case global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.LinkedAndTokenExpired:
 			ProtoWriter.WriteInt32(3, writer);
 			break;
 		default:
@@ -478,16 +480,16 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 				switch (rawStatus)
 				{
 				case 0:
-					readStatus = global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.NotLinked;
+					readStatus = global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.UnKnown;
 					break;
 				case 1:
-					readStatus = global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.Linked;
+					readStatus = global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.NotLinked;
 					break;
 				case 2:
-					readStatus = global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.LinkedToAnotherUser;
+					readStatus = global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.Linked;
 					break;
 				case 3:
-					readStatus = global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.Unlinked;
+					readStatus = global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus.LinkedAndTokenExpired;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus), rawStatus);
