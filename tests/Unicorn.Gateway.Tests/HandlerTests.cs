@@ -315,6 +315,14 @@ namespace Unicorn.Gateway.Tests
 
             Apply(s, new MonthlyLoginBoardCompleted { BoardName = "b" });
             Assert.Null(s.CurrentMonthlyLoginBoard);
+
+            // admin advance and reset after the board was completed
+            Apply(s, new AdminCurrentLoginBoardAdvanced { Days = 2, CoolDownTime = 60, Timestamp = T0.AddDays(20) });
+            Assert.Equal(2, s.CurrentMonthlyLoginBoard.CollectedRewards);
+            Assert.Equal(T0.AddDays(18), s.CurrentMonthlyLoginBoard.FirstRewardCollectionTime);
+            Apply(s, new MonthlyLoginBoardCompleted(), new AdminCurrentLoginBoardReset());
+            Assert.Null(s.CurrentMonthlyLoginBoard);
+            Assert.Equal(default(DateTime), s.LastRewardCollectionTime);
         }
 
         [Fact]

@@ -73,13 +73,17 @@ namespace Unicorn.Gateway.Api.EventHandlers
 
         public static void Handle(UserProfileAggregateSnapshot snapshot, AdminCurrentLoginBoardReset ev)
         {
-            snapshot.CurrentMonthlyLoginBoard.CollectedRewards = 0;
-            snapshot.CurrentMonthlyLoginBoard.FirstRewardCollectionTime = default (DateTime);
+            if (snapshot.CurrentMonthlyLoginBoard != null)
+            {
+                snapshot.CurrentMonthlyLoginBoard.CollectedRewards = 0;
+                snapshot.CurrentMonthlyLoginBoard.FirstRewardCollectionTime = default (DateTime);
+            }
             snapshot.LastRewardCollectionTime = default(DateTime);
         }
 
         public static void Handle(UserProfileAggregateSnapshot snapshot, AdminCurrentLoginBoardAdvanced ev)
         {
+            if(snapshot.CurrentMonthlyLoginBoard == null) snapshot.CurrentMonthlyLoginBoard = new CurrentMonthlyLoginBoard();
             snapshot.CurrentMonthlyLoginBoard.CollectedRewards += ev.Days;
             snapshot.CurrentMonthlyLoginBoard.FirstRewardCollectionTime = ev.Timestamp.AddDays(-snapshot.CurrentMonthlyLoginBoard.CollectedRewards);
             snapshot.LastRewardCollectionTime = ev.Timestamp.AddMinutes(-ev.CoolDownTime);
@@ -351,11 +355,13 @@ namespace Unicorn.Gateway.Api.EventHandlers
 
         public static void Handle(this UserProfileAggregateSnapshot snapshot, CheatPotionCountChanged cheatPotionCountChanged)
         {
+            if (snapshot.Potions == null) snapshot.Potions = new Dictionary<string, int>();
             snapshot.Potions[cheatPotionCountChanged.PotionId] = cheatPotionCountChanged.PotionCountNewValue;
         }
 
         public static void Handle(this UserProfileAggregateSnapshot snapshot, CheatPotionIngredientCountChanged cheatPotionIngredientCountChanged)
         {
+            if (snapshot.PotionIngredients == null) snapshot.PotionIngredients = new Dictionary<string, int>();
             snapshot.PotionIngredients[cheatPotionIngredientCountChanged.PotionIngredientId] = cheatPotionIngredientCountChanged.PotionIngredientCountNewValue;
         }
 
@@ -719,6 +725,7 @@ namespace Unicorn.Gateway.Api.EventHandlers
             if (snapshot.Potions.ContainsKey(potionId))
             {
                 snapshot.Potions.Remove(potionId);
+                if (potionIngredientIds == null || snapshot.PotionIngredients == null) return;
 
                 for (int i = 0; i < potionIngredientIds.Length; ++i)
                 {
