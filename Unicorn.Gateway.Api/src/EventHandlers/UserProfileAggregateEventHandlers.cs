@@ -183,11 +183,11 @@ namespace Unicorn.Gateway.Api.EventHandlers
         public static void Handle(this UserProfileAggregateSnapshot snapshot, ShopOfferDisplayed evnt)
         {
             ShopOfferHistory shopOfferHistory = null;
-            if (evnt.StoreOfferType == 1)
+            if (evnt.StoreOfferType == (int)StoreOfferType.InGame)
             {
                 shopOfferHistory = GetOrCreateInGameShopOfferInfo(snapshot, evnt.OfferId);
             }
-            else if (evnt.StoreOfferType == 2)
+            else if (evnt.StoreOfferType == (int)StoreOfferType.External)
             {
                 shopOfferHistory = GetOrCreateExternalShopOfferInfo(snapshot, evnt.OfferId);
             }
@@ -385,9 +385,9 @@ namespace Unicorn.Gateway.Api.EventHandlers
         private static void SpendCaseCurrency(UserProfileAggregateSnapshot snapshot, string caseId, int value,
             DateTime timeStamp)
         {
-			CaseData caseElement = GetOrCreateCase(snapshot, caseId, timeStamp);
-            caseElement.CaseCurrency -= value;
-            caseElement.CaseCurrency = Math.Max(caseElement.CaseCurrency, 0);
+			CaseData caseData = GetOrCreateCase(snapshot, caseId, timeStamp);
+            caseData.CaseCurrency -= value;
+            caseData.CaseCurrency = Math.Max(caseData.CaseCurrency, 0);
         }
         
         private static void SpendEnergy(UserProfileAggregateSnapshot snapshot, int value, DateTime timestamp)
@@ -456,8 +456,8 @@ namespace Unicorn.Gateway.Api.EventHandlers
         private static void RewardCaseCurrency(UserProfileAggregateSnapshot snapshot, string caseId, int value,
             DateTime timeStamp)
         {
-			CaseData caseElement = GetOrCreateCase(snapshot, caseId, timeStamp);
-            caseElement.CaseCurrency += value;
+			CaseData caseData = GetOrCreateCase(snapshot, caseId, timeStamp);
+            caseData.CaseCurrency += value;
         }
 
         private static void RewardEnergy(UserProfileAggregateSnapshot snapshot, int value, DateTime timestamp)
@@ -511,9 +511,9 @@ namespace Unicorn.Gateway.Api.EventHandlers
             if (string.IsNullOrEmpty(id)) return;
             if (snapshot.PotionIngredients == null) snapshot.PotionIngredients = new Dictionary<string, int>();
 
-            int potionCount;
-            snapshot.PotionIngredients.TryGetValue(id, out potionCount);
-            snapshot.PotionIngredients[id] = potionCount + count;
+            int ingredientCount;
+            snapshot.PotionIngredients.TryGetValue(id, out ingredientCount);
+            snapshot.PotionIngredients[id] = ingredientCount + count;
         }
 
         private static void RewardPotion(UserProfileAggregateSnapshot snapshot, string id, int count = 1)
@@ -592,15 +592,15 @@ namespace Unicorn.Gateway.Api.EventHandlers
                 caseData.Scenes = new Dictionary<string, SceneData>();
             }
 
-            SceneData element;
-            if (!caseData.Scenes.TryGetValue(sceneId, out element))
+            SceneData sceneData;
+            if (!caseData.Scenes.TryGetValue(sceneId, out sceneData))
             {
-                element = new SceneData();
-                element.SceneId = sceneId;
-                caseData.Scenes.Add(sceneId, element);
+                sceneData = new SceneData();
+                sceneData.SceneId = sceneId;
+                caseData.Scenes.Add(sceneId, sceneData);
             }
 
-            return element;
+            return sceneData;
         }
 
         private static BeastQuest GetOrCreateBeastQuest(UserProfileAggregateSnapshot snapshot, string caseId, string beastQuestId, DateTime timeStamp)
@@ -696,8 +696,6 @@ namespace Unicorn.Gateway.Api.EventHandlers
 
                 for (int i = 0; i < potionIngredientIds.Length; ++i)
                 {
-                    var ingredientId = potionIngredientIds[i];
-
                     snapshot.PotionIngredients[potionIngredientIds[i]] = potionIngredientCount;
                 }
             }
