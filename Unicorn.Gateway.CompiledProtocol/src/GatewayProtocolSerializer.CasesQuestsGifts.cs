@@ -36,7 +36,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                         // The instance is created only once a field is actually seen, so a
                         // caller-supplied instance is filled in place rather than replaced. Every
                         // case repeats this check because any field may arrive first.
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.UserProfileAggregateChanges created = new global::Unicorn.Gateway.Api.Dto.UserProfileAggregateChanges();
                             // Registers the new object with the reader as soon as it exists,
@@ -46,13 +46,12 @@ namespace Unicorn.Gateway.CompiledProtocol
                         }
                         // Stored as read; a later field 1 in the same message overwrites this
                         // value.
-                        int serverStreamVersion = reader.ReadInt32();
-                        value.ServerStreamVersion = serverStreamVersion;
+                        value.ServerStreamVersion = reader.ReadInt32();
                         break;
                     }
                     case 2:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.UserProfileAggregateChanges created = new global::Unicorn.Gateway.Api.Dto.UserProfileAggregateChanges();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -85,7 +84,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                         // The property is assigned only when a new list was created; if the object
                         // already had a list, the items were added to it in place. Example: Events
                         // null plus two elements gives a new two-item list assigned to Events.
-                        events = ((System.Object)originalEvents != events) ? events : null;
+                        events = (originalEvents != events) ? events : null;
                         if (events != null)
                         {
                             value.Events = events;
@@ -94,7 +93,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                     default:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.UserProfileAggregateChanges created = new global::Unicorn.Gateway.Api.Dto.UserProfileAggregateChanges();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -109,7 +108,7 @@ namespace Unicorn.Gateway.CompiledProtocol
             }
             // An empty message, or one with only unknown fields, still yields a
             // default-constructed instance rather than null.
-            if (((global::System.Object) value) == null)
+            if (value == null)
             {
                 global::Unicorn.Gateway.Api.Dto.UserProfileAggregateChanges created = new global::Unicorn.Gateway.Api.Dto.UserProfileAggregateChanges();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -124,9 +123,9 @@ namespace Unicorn.Gateway.CompiledProtocol
         private static void Write(global::Unicorn.Gateway.Api.Dto.Gift value, ProtoWriter writer) {
             // Only the exact Gift type is accepted; a derived instance throws here instead of
             // being written without its extra members.
-            if (((object)value).GetType() != typeof(global::Unicorn.Gateway.Api.Dto.Gift))
+            if (value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.Gift))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.Gift), ((object)value).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.Gift), value.GetType());
             }
             global::Unicorn.Gateway.Api.Dto.GiftType type = value.Type;
             // The header is written before the range check, so an out-of-range type throws after
@@ -172,7 +171,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                 {
                     case 1:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.Gift created = new global::Unicorn.Gateway.Api.Dto.Gift();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -197,19 +196,18 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                     case 2:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.Gift created = new global::Unicorn.Gateway.Api.Dto.Gift();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                             value = created;
                         }
-                        float quantity = reader.ReadSingle();
-                        value.Quantity = quantity;
+                        value.Quantity = reader.ReadSingle();
                         break;
                     }
                     case 3:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.Gift created = new global::Unicorn.Gateway.Api.Dto.Gift();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -225,7 +223,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                     default:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.Gift created = new global::Unicorn.Gateway.Api.Dto.Gift();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -236,7 +234,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                 }
             }
-            if (((global::System.Object) value) == null)
+            if (value == null)
             {
                 global::Unicorn.Gateway.Api.Dto.Gift created = new global::Unicorn.Gateway.Api.Dto.Gift();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -249,18 +247,16 @@ namespace Unicorn.Gateway.CompiledProtocol
         /// even when they hold default values.
         /// </summary>
         private static void Write(global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo value, ProtoWriter writer) {
-            if (((object)value).GetType() != typeof(global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo))
+            if (value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo), ((object)value).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo), value.GetType());
             }
-            int version = value.Version;
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-            ProtoWriter.WriteInt32(version, writer);
-            global::System.DateTime timestamp = value.Timestamp;
+            ProtoWriter.WriteInt32(value.Version, writer);
             // The DateTime is written by BclHelpers as a length-delimited sub-message, not as a
             // plain number, so the reader must use BclHelpers.ReadDateTime on this field.
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
-            global::ProtoBuf.BclHelpers.WriteDateTime(timestamp, writer);
+            global::ProtoBuf.BclHelpers.WriteDateTime(value.Timestamp, writer);
         }
         /// <summary>
         /// Reads AggregateStreamInfo; a missing field leaves the property at the value it had on
@@ -274,19 +270,18 @@ namespace Unicorn.Gateway.CompiledProtocol
                 {
                     case 1:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo created = new global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                             value = created;
                         }
-                        int version = reader.ReadInt32();
-                        value.Version = version;
+                        value.Version = reader.ReadInt32();
                         break;
                     }
                     case 2:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo created = new global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -294,13 +289,12 @@ namespace Unicorn.Gateway.CompiledProtocol
                         }
                         // Mirrors BclHelpers.WriteDateTime in Write; the two must stay paired for
                         // the timestamp to round-trip.
-                        global::System.DateTime timestamp = global::ProtoBuf.BclHelpers.ReadDateTime(reader);
-                        value.Timestamp = timestamp;
+                        value.Timestamp = global::ProtoBuf.BclHelpers.ReadDateTime(reader);
                         break;
                     }
                     default:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo created = new global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -311,7 +305,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                 }
             }
-            if (((global::System.Object) value) == null)
+            if (value == null)
             {
                 global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo created = new global::Unicorn.Gateway.Api.Dto.AggregateStreamInfo();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -324,9 +318,9 @@ namespace Unicorn.Gateway.CompiledProtocol
         /// count.
         /// </summary>
         private static void Write(global::Unicorn.Gateway.Api.Dto.BeastQuest value, ProtoWriter writer) {
-            if (((object)value).GetType() != typeof(global::Unicorn.Gateway.Api.Dto.BeastQuest))
+            if (value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.BeastQuest))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.BeastQuest), ((object)value).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.BeastQuest), value.GetType());
             }
             string beastQuestId = value.BeastQuestId;
             if (beastQuestId != null)
@@ -348,10 +342,9 @@ namespace Unicorn.Gateway.CompiledProtocol
             {
                 ProtoWriter.ThrowEnumException(writer, state);
             }
-            int conditionMetCount = value.ConditionMetCount;
             // The count is always written, including zero and negative values.
             ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-            ProtoWriter.WriteInt32(conditionMetCount, writer);
+            ProtoWriter.WriteInt32(value.ConditionMetCount, writer);
         }
         /// <summary>
         /// Reads a BeastQuest, enforcing the 1 to 3 state range on field 2 to match Write.
@@ -367,7 +360,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                 {
                     case 1:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.BeastQuest created = new global::Unicorn.Gateway.Api.Dto.BeastQuest();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -382,7 +375,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                     case 2:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.BeastQuest created = new global::Unicorn.Gateway.Api.Dto.BeastQuest();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -404,20 +397,19 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                     case 3:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.BeastQuest created = new global::Unicorn.Gateway.Api.Dto.BeastQuest();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                             value = created;
                         }
-                        int conditionMetCount = reader.ReadInt32();
                         // Stored without any range check.
-                        value.ConditionMetCount = conditionMetCount;
+                        value.ConditionMetCount = reader.ReadInt32();
                         break;
                     }
                     default:
                     {
-                        if (((global::System.Object) value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.BeastQuest created = new global::Unicorn.Gateway.Api.Dto.BeastQuest();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -428,7 +420,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                 }
             }
-            if (((global::System.Object) value) == null)
+            if (value == null)
             {
                 global::Unicorn.Gateway.Api.Dto.BeastQuest created = new global::Unicorn.Gateway.Api.Dto.BeastQuest();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -442,9 +434,9 @@ namespace Unicorn.Gateway.CompiledProtocol
         /// cases in the CaseData Read.
         /// </summary>
         private static void Write(global::Unicorn.Gateway.Api.Dto.CaseData value, ProtoWriter writer) {
-            if (((object)value).GetType() != typeof(global::Unicorn.Gateway.Api.Dto.CaseData))
+            if (value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.CaseData))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.CaseData), ((object)value).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.CaseData), value.GetType());
             }
             string caseId = value.CaseId;
             if (caseId != null)
@@ -452,9 +444,8 @@ namespace Unicorn.Gateway.CompiledProtocol
                 ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
                 ProtoWriter.WriteString(caseId, writer);
             }
-            int caseCurrency = value.CaseCurrency;
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-            ProtoWriter.WriteInt32(caseCurrency, writer);
+            ProtoWriter.WriteInt32(value.CaseCurrency, writer);
             // A null dictionary writes nothing for field 3; an empty one does the same, since the
             // loop has no entries.
             Dictionary<string, global::Unicorn.Gateway.Api.Dto.SceneData> scenes = value.Scenes;
@@ -499,15 +490,13 @@ namespace Unicorn.Gateway.CompiledProtocol
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
-            bool allCaseElementsComplete = value.AllCaseElementsComplete;
             ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             // The flag is always written, so false also appears on the wire.
-            ProtoWriter.WriteBoolean(allCaseElementsComplete, writer);
-            global::System.DateTime caseStartTime = value.CaseStartTime;
+            ProtoWriter.WriteBoolean(value.AllCaseElementsComplete, writer);
             ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
             // Written through BclHelpers like the other timestamps, as a length-delimited
             // sub-message.
-            global::ProtoBuf.BclHelpers.WriteDateTime(caseStartTime, writer);
+            global::ProtoBuf.BclHelpers.WriteDateTime(value.CaseStartTime, writer);
         }
         /// <summary>
         /// Reads CaseData by field number; each dictionary field is collected entry by entry into
@@ -521,7 +510,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                 {
                     case 1:
                     {
-                        if (((object)value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.CaseData created = new global::Unicorn.Gateway.Api.Dto.CaseData();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -536,19 +525,18 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                     case 2:
                     {
-                        if (((object)value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.CaseData created = new global::Unicorn.Gateway.Api.Dto.CaseData();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                             value = created;
                         }
-                        int caseCurrency = reader.ReadInt32();
-                        value.CaseCurrency = caseCurrency;
+                        value.CaseCurrency = reader.ReadInt32();
                         break;
                     }
                     case 3:
                     {
-                        if (((object)value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.CaseData created = new global::Unicorn.Gateway.Api.Dto.CaseData();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -578,7 +566,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                         while (reader.TryReadFieldHeader(scenesField));
                         // Assigns Scenes only if a dictionary was created above; otherwise the
                         // entries already went into the object's own dictionary.
-                        scenes = ((System.Object)originalScenes != scenes) ? scenes : null;
+                        scenes = (originalScenes != scenes) ? scenes : null;
                         if (scenes != null)
                         {
                             value.Scenes = scenes;
@@ -587,7 +575,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                     case 4:
                     {
-                        if (((object)value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.CaseData created = new global::Unicorn.Gateway.Api.Dto.CaseData();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -611,7 +599,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                         while (reader.TryReadFieldHeader(caseElementsField));
                         // A repeated key across entries makes the dictionary's Add throw, so
                         // duplicate keys in field 4 end the read with an exception.
-                        caseElements = ((System.Object)originalCaseElements != caseElements) ? caseElements : null;
+                        caseElements = (originalCaseElements != caseElements) ? caseElements : null;
                         if (caseElements != null)
                         {
                             value.CaseElementsIds = caseElements;
@@ -620,7 +608,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                     case 5:
                     {
-                        if (((object)value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.CaseData created = new global::Unicorn.Gateway.Api.Dto.CaseData();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -643,7 +631,7 @@ namespace Unicorn.Gateway.CompiledProtocol
                             ((ICollection<global::System.Collections.Generic.KeyValuePair<string, global::Unicorn.Gateway.Api.Dto.BeastQuest>>)beastQuests).Add(entry);
                         }
                         while (reader.TryReadFieldHeader(beastQuestsField));
-                        beastQuests = ((System.Object)originalBeastQuests != beastQuests) ? beastQuests : null;
+                        beastQuests = (originalBeastQuests != beastQuests) ? beastQuests : null;
                         if (beastQuests != null)
                         {
                             value.BeastQuests = beastQuests;
@@ -652,20 +640,19 @@ namespace Unicorn.Gateway.CompiledProtocol
                     }
                     case 6:
                     {
-                        if (((object)value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.CaseData created = new global::Unicorn.Gateway.Api.Dto.CaseData();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                             value = created;
                         }
                         // Read as a varint boolean, matching WriteBoolean in Write.
-                        bool allCaseElementsComplete = reader.ReadBoolean();
-                        value.AllCaseElementsComplete = allCaseElementsComplete;
+                        value.AllCaseElementsComplete = reader.ReadBoolean();
                         break;
                     }
                     case 7:
                     {
-                        if (((object)value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.CaseData created = new global::Unicorn.Gateway.Api.Dto.CaseData();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -673,13 +660,12 @@ namespace Unicorn.Gateway.CompiledProtocol
                         }
                         // Must stay paired with the BclHelpers.WriteDateTime used for field 7 in
                         // Write.
-                        global::System.DateTime caseStartTime = global::ProtoBuf.BclHelpers.ReadDateTime(reader);
-                        value.CaseStartTime = caseStartTime;
+                        value.CaseStartTime = global::ProtoBuf.BclHelpers.ReadDateTime(reader);
                         break;
                     }
                     default:
                     {
-                        if (((object)value) == null)
+                        if (value == null)
                         {
                             global::Unicorn.Gateway.Api.Dto.CaseData created = new global::Unicorn.Gateway.Api.Dto.CaseData();
                             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -692,7 +678,7 @@ namespace Unicorn.Gateway.CompiledProtocol
             }
             // A CaseData with no fields still comes back as an empty instance, its dictionaries
             // left as the constructor set them.
-            if (((object)value) == null)
+            if (value == null)
             {
                 global::Unicorn.Gateway.Api.Dto.CaseData created = new global::Unicorn.Gateway.Api.Dto.CaseData();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
@@ -705,9 +691,9 @@ namespace Unicorn.Gateway.CompiledProtocol
         /// field 3 state always.
         /// </summary>
         private static void Write(global::Unicorn.Gateway.Api.Dto.CaseElement value, ProtoWriter writer) {
-            if (((object)value).GetType() != typeof(global::Unicorn.Gateway.Api.Dto.CaseElement))
+            if (value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.CaseElement))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.CaseElement), ((object)value).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.CaseElement), value.GetType());
             }
             string caseElementId = value.CaseElementId;
             if (caseElementId != null)
@@ -720,10 +706,9 @@ namespace Unicorn.Gateway.CompiledProtocol
             // case element as not started.
             if (timeStarted.HasValue)
             {
-                // Safe to unwrap with GetValueOrDefault because HasValue was just checked.
-                global::System.DateTime started = timeStarted.GetValueOrDefault();
+                // Safe to unwrap with Value because HasValue was just checked.
                 ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
-                global::ProtoBuf.BclHelpers.WriteDateTime(started, writer);
+                global::ProtoBuf.BclHelpers.WriteDateTime(timeStarted.Value, writer);
             }
             global::Unicorn.Gateway.Api.Dto.CaseElementState state = value.State;
             ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);

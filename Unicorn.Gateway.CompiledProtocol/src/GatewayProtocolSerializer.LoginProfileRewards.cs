@@ -40,7 +40,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 					// Creating the instance here and registering it with NoteObject before any
 					// value is applied lets a caller-supplied instance be updated rather than
 					// replaced.
-					if ((object)value == null)
+					if (value == null)
 					{
 						global::Unicorn.Gateway.Api.Dto.CaseElement created = new global::Unicorn.Gateway.Api.Dto.CaseElement();
 						ProtoReader.NoteObject(created, reader);
@@ -48,12 +48,11 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 					}
 					// ReadDateTime yields a plain DateTime, so once field 2 is present TimeStarted
 					// always gets a value; it stays as it was only when field 2 is absent.
-					System.DateTime? timeStarted = ProtoBuf.BclHelpers.ReadDateTime(reader);
-					value.TimeStarted = timeStarted;
+					value.TimeStarted = ProtoBuf.BclHelpers.ReadDateTime(reader);
 				}
 				else if (field != 3)
 				{
-					if ((object)value == null)
+					if (value == null)
 					{
 						global::Unicorn.Gateway.Api.Dto.CaseElement created = new global::Unicorn.Gateway.Api.Dto.CaseElement();
 						ProtoReader.NoteObject(created, reader);
@@ -65,7 +64,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 				}
 				else
 				{
-					if ((object)value == null)
+					if (value == null)
 					{
 						global::Unicorn.Gateway.Api.Dto.CaseElement created = new global::Unicorn.Gateway.Api.Dto.CaseElement();
 						ProtoReader.NoteObject(created, reader);
@@ -93,13 +92,12 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 						reader.ThrowEnumException(typeof(global::Unicorn.Gateway.Api.Dto.CaseElementState), rawState);
 						break;
 					}
-					global::Unicorn.Gateway.Api.Dto.CaseElementState state = readState;
-					value.State = state;
+					value.State = readState;
 				}
 			}
 			else
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.CaseElement created = new global::Unicorn.Gateway.Api.Dto.CaseElement();
 					ProtoReader.NoteObject(created, reader);
@@ -115,7 +113,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 		}
 		// Covers a message with no fields at all, such as an empty sub-item, which still produces
 		// a fresh instance.
-		if ((object)value == null)
+		if (value == null)
 		{
 			global::Unicorn.Gateway.Api.Dto.CaseElement created = new global::Unicorn.Gateway.Api.Dto.CaseElement();
 			ProtoReader.NoteObject(created, reader);
@@ -132,7 +130,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 	{
 		// Only the exact DTO type is accepted; a subclass instance raises an unexpected-subtype
 		// error instead of being written with only the base fields.
-		if ((object)value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto))
+		if (value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto), value.GetType());
 		}
@@ -163,9 +161,8 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 		}
 		// Written unconditionally, even when 0. A negative version still encodes as an int32
 		// varint but takes ten bytes on the wire.
-		int serverStreamVersion = value.ServerStreamVersion;
 		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-		ProtoWriter.WriteInt32(serverStreamVersion, writer);
+		ProtoWriter.WriteInt32(value.ServerStreamVersion, writer);
 	}
 
 	/// <summary>
@@ -184,18 +181,17 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 				{
 					if (field == 3)
 					{
-						if ((object)value == null)
+						if (value == null)
 						{
 							global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto created = new global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto();
 							ProtoReader.NoteObject(created, reader);
 							value = created;
 						}
-						int serverStreamVersion = reader.ReadInt32();
-						value.ServerStreamVersion = serverStreamVersion;
+						value.ServerStreamVersion = reader.ReadInt32();
 					}
 					else
 					{
-						if ((object)value == null)
+						if (value == null)
 						{
 							global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto created = new global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto();
 							ProtoReader.NoteObject(created, reader);
@@ -206,7 +202,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 				}
 				else
 				{
-					if ((object)value == null)
+					if (value == null)
 					{
 						global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto created = new global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto();
 						ProtoReader.NoteObject(created, reader);
@@ -238,7 +234,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 					while (reader.TryReadFieldHeader(fieldNumber));
 					// The property is assigned only when a new list was created; an existing list
 					// has already been filled in place.
-					if ((object)originalEvents != events)
+					if (originalEvents != events)
 					{
 						value.Events = events;
 					}
@@ -246,7 +242,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			}
 			else
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto created = new global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto();
 					ProtoReader.NoteObject(created, reader);
@@ -254,19 +250,17 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 				}
 				// The current snapshot is handed to Read so that the nested fields merge into it
 				// rather than starting from nothing.
-				global::Unicorn.Gateway.Api.Dto.UserProfileAggregateSnapshot snapshot = value.Snapshot;
 				SubItemToken token = ProtoReader.StartSubItem(reader);
-				global::Unicorn.Gateway.Api.Dto.UserProfileAggregateSnapshot userProfileAggregateSnapshot = Read(snapshot, reader);
+				global::Unicorn.Gateway.Api.Dto.UserProfileAggregateSnapshot snapshot = Read(value.Snapshot, reader);
 				ProtoReader.EndSubItem(token, reader);
-				global::Unicorn.Gateway.Api.Dto.UserProfileAggregateSnapshot snapshot2 = userProfileAggregateSnapshot;
 				// The snapshot property is replaced only by a non-null result.
-				if (snapshot2 != null)
+				if (snapshot != null)
 				{
-					value.Snapshot = snapshot2;
+					value.Snapshot = snapshot;
 				}
 			}
 		}
-		if ((object)value == null)
+		if (value == null)
 		{
 			global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto created = new global::Unicorn.Gateway.Api.Dto.UserProfileAggregateDto();
 			ProtoReader.NoteObject(created, reader);
@@ -281,7 +275,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Unicorn.Gateway.Api.Dto.LoginResult value, ProtoWriter writer)
 	{
-		if ((object)value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.LoginResult))
+		if (value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.LoginResult))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.LoginResult), value.GetType());
 		}
@@ -312,14 +306,12 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			ProtoWriter.WriteString(userId, writer);
 		}
 		// Always written, so a bucket of 0 still costs a header byte plus a one-byte varint.
-		int bucket = value.Bucket;
 		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-		ProtoWriter.WriteInt32(bucket, writer);
-		System.DateTime installDate = value.InstallDate;
+		ProtoWriter.WriteInt32(value.Bucket, writer);
 		// DateTime values travel as framed sub-messages through BclHelpers, which is why the
 		// header uses WireType.String.
 		ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
-		ProtoBuf.BclHelpers.WriteDateTime(installDate, writer);
+		ProtoBuf.BclHelpers.WriteDateTime(value.InstallDate, writer);
 		global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus facebookLinkStatus = value.FacebookLinkStatus;
 		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		// The enum is mapped member by member to wire numbers 0 to 3, each the value the member
@@ -350,12 +342,10 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(8, WireType.String, writer);
 			ProtoWriter.WriteString(resolvedGamefuelUrl, writer);
 		}
-		System.DateTime serverUtcTime = value.ServerUtcTime;
 		ProtoWriter.WriteFieldHeader(9, WireType.String, writer);
-		ProtoBuf.BclHelpers.WriteDateTime(serverUtcTime, writer);
-		int sessionExpirySeconds = value.SessionExpirySeconds;
+		ProtoBuf.BclHelpers.WriteDateTime(value.ServerUtcTime, writer);
 		ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
-		ProtoWriter.WriteInt32(sessionExpirySeconds, writer);
+		ProtoWriter.WriteInt32(value.SessionExpirySeconds, writer);
 		// The nested settings object is written as field 11 inside its own sub-item frame, using
 		// the GamefuelNetworkSettings overload.
 		global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings gamefuelNetworkSettings = value.GamefuelNetworkSettings;
@@ -384,7 +374,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			{
 			case 1:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
@@ -399,7 +389,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			}
 			case 2:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
@@ -414,7 +404,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			}
 			case 3:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
@@ -429,7 +419,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			}
 			case 4:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
@@ -444,31 +434,29 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			}
 			case 5:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int bucket = reader.ReadInt32();
-				value.Bucket = bucket;
+				value.Bucket = reader.ReadInt32();
 				break;
 			}
 			case 6:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				System.DateTime installDate = ProtoBuf.BclHelpers.ReadDateTime(reader);
-				value.InstallDate = installDate;
+				value.InstallDate = ProtoBuf.BclHelpers.ReadDateTime(reader);
 				break;
 			}
 			case 7:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
@@ -495,13 +483,12 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 					reader.ThrowEnumException(typeof(global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus), rawStatus);
 					break;
 				}
-				global::Unicorn.Gateway.Api.Dto.FacebookLinkStatus facebookLinkStatus = readStatus;
-				value.FacebookLinkStatus = facebookLinkStatus;
+				value.FacebookLinkStatus = readStatus;
 				break;
 			}
 			case 8:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
@@ -516,31 +503,29 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			}
 			case 9:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				System.DateTime serverUtcTime = ProtoBuf.BclHelpers.ReadDateTime(reader);
-				value.ServerUtcTime = serverUtcTime;
+				value.ServerUtcTime = ProtoBuf.BclHelpers.ReadDateTime(reader);
 				break;
 			}
 			case 10:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int sessionExpirySeconds = reader.ReadInt32();
-				value.SessionExpirySeconds = sessionExpirySeconds;
+				value.SessionExpirySeconds = reader.ReadInt32();
 				break;
 			}
 			case 11:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
@@ -548,14 +533,12 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 				}
 				// The existing settings object is passed in, so the retry values from the stream
 				// overwrite only the fields they contain.
-				global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings gamefuelNetworkSettings = value.GamefuelNetworkSettings;
 				SubItemToken token = ProtoReader.StartSubItem(reader);
-				global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings gamefuelNetworkSettings2 = Read(gamefuelNetworkSettings, reader);
+				global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings gamefuelNetworkSettings = Read(value.GamefuelNetworkSettings, reader);
 				ProtoReader.EndSubItem(token, reader);
-				global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings gamefuelNetworkSettings3 = gamefuelNetworkSettings2;
-				if (gamefuelNetworkSettings3 != null)
+				if (gamefuelNetworkSettings != null)
 				{
-					value.GamefuelNetworkSettings = gamefuelNetworkSettings3;
+					value.GamefuelNetworkSettings = gamefuelNetworkSettings;
 				}
 				break;
 			}
@@ -563,7 +546,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			// still reads.
 			default:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 					ProtoReader.NoteObject(created, reader);
@@ -575,7 +558,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			}
 		}
 		// Guarantees a non-null LoginResult when the message has no fields.
-		if ((object)value == null)
+		if (value == null)
 		{
 			global::Unicorn.Gateway.Api.Dto.LoginResult created = new global::Unicorn.Gateway.Api.Dto.LoginResult();
 			ProtoReader.NoteObject(created, reader);
@@ -591,19 +574,16 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings value, ProtoWriter writer)
 	{
-		if ((object)value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings))
+		if (value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings), value.GetType());
 		}
-		int gamefuelRetryBaseMs = value.GamefuelRetryBaseMs;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		ProtoWriter.WriteInt32(gamefuelRetryBaseMs, writer);
-		int gamefuelTimeoutMs = value.GamefuelTimeoutMs;
+		ProtoWriter.WriteInt32(value.GamefuelRetryBaseMs, writer);
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-		ProtoWriter.WriteInt32(gamefuelTimeoutMs, writer);
-		int gamefuelRetryCount = value.GamefuelRetryCount;
+		ProtoWriter.WriteInt32(value.GamefuelTimeoutMs, writer);
 		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-		ProtoWriter.WriteInt32(gamefuelRetryCount, writer);
+		ProtoWriter.WriteInt32(value.GamefuelRetryCount, writer);
 	}
 
 	/// <summary>
@@ -619,43 +599,40 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			{
 			case 1:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings created = new global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int gamefuelRetryBaseMs = reader.ReadInt32();
-				value.GamefuelRetryBaseMs = gamefuelRetryBaseMs;
+				value.GamefuelRetryBaseMs = reader.ReadInt32();
 				break;
 			}
 			case 2:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings created = new global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int gamefuelTimeoutMs = reader.ReadInt32();
-				value.GamefuelTimeoutMs = gamefuelTimeoutMs;
+				value.GamefuelTimeoutMs = reader.ReadInt32();
 				break;
 			}
 			case 3:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings created = new global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int gamefuelRetryCount = reader.ReadInt32();
-				value.GamefuelRetryCount = gamefuelRetryCount;
+				value.GamefuelRetryCount = reader.ReadInt32();
 				break;
 			}
 			default:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings created = new global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings();
 					ProtoReader.NoteObject(created, reader);
@@ -668,7 +645,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			}
 			}
 		}
-		if ((object)value == null)
+		if (value == null)
 		{
 			global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings created = new global::Unicorn.Gateway.Api.Dto.GamefuelNetworkSettings();
 			ProtoReader.NoteObject(created, reader);
@@ -683,7 +660,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Unicorn.Gateway.Api.Dto.Rewards value, ProtoWriter writer)
 	{
-		if ((object)value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.Rewards))
+		if (value.GetType() != typeof(global::Unicorn.Gateway.Api.Dto.Rewards))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Unicorn.Gateway.Api.Dto.Rewards), value.GetType());
 		}
@@ -693,34 +670,28 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 		int? softCurrencyReward = value.SoftCurrencyReward;
 		if (softCurrencyReward.HasValue)
 		{
-			int softCurrencyReward2 = softCurrencyReward.GetValueOrDefault();
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(softCurrencyReward2, writer);
+			ProtoWriter.WriteInt32(softCurrencyReward.Value, writer);
 		}
 		// Balances are written even when 0, so the reader always receives them.
-		int softCurrencyBalance = value.SoftCurrencyBalance;
 		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-		ProtoWriter.WriteInt32(softCurrencyBalance, writer);
+		ProtoWriter.WriteInt32(value.SoftCurrencyBalance, writer);
 		int? energyReward = value.EnergyReward;
 		if (energyReward.HasValue)
 		{
-			int energyReward2 = energyReward.GetValueOrDefault();
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(energyReward2, writer);
+			ProtoWriter.WriteInt32(energyReward.Value, writer);
 		}
-		int energyBalance = value.EnergyBalance;
 		ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-		ProtoWriter.WriteInt32(energyBalance, writer);
+		ProtoWriter.WriteInt32(value.EnergyBalance, writer);
 		int? caseCurrencyReward = value.CaseCurrencyReward;
 		if (caseCurrencyReward.HasValue)
 		{
-			int caseCurrencyReward2 = caseCurrencyReward.GetValueOrDefault();
 			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(caseCurrencyReward2, writer);
+			ProtoWriter.WriteInt32(caseCurrencyReward.Value, writer);
 		}
-		int caseCurrencyBalance = value.CaseCurrencyBalance;
 		ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-		ProtoWriter.WriteInt32(caseCurrencyBalance, writer);
+		ProtoWriter.WriteInt32(value.CaseCurrencyBalance, writer);
 		// Each ingredient is written as its own field 9 string, and the repeated entries keep the
 		// list order.
 		List<string> potionIngredientsReward = value.PotionIngredientsReward;
@@ -737,25 +708,21 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 		float? levelProgressReward = value.LevelProgressReward;
 		if (levelProgressReward.HasValue)
 		{
-			float levelProgressReward2 = levelProgressReward.GetValueOrDefault();
 			ProtoWriter.WriteFieldHeader(10, WireType.Fixed32, writer);
-			ProtoWriter.WriteSingle(levelProgressReward2, writer);
+			ProtoWriter.WriteSingle(levelProgressReward.Value, writer);
 		}
 		// The progress balance is written unconditionally as a 4-byte float under field 11, even
 		// when it is 0.
-		float levelProgressBalance = value.LevelProgressBalance;
 		ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, writer);
-		ProtoWriter.WriteSingle(levelProgressBalance, writer);
+		ProtoWriter.WriteSingle(value.LevelProgressBalance, writer);
 		int? experienceOverflowReward = value.ExperienceOverflowReward;
 		if (experienceOverflowReward.HasValue)
 		{
-			int experienceOverflowReward2 = experienceOverflowReward.GetValueOrDefault();
 			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(experienceOverflowReward2, writer);
+			ProtoWriter.WriteInt32(experienceOverflowReward.Value, writer);
 		}
-		int experienceOverflowBalance = value.ExperienceOverflowBalance;
 		ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
-		ProtoWriter.WriteInt32(experienceOverflowBalance, writer);
+		ProtoWriter.WriteInt32(value.ExperienceOverflowBalance, writer);
 	}
 
 	/// <summary>
@@ -771,7 +738,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			{
 			case 3:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
@@ -780,73 +747,67 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 				// The int is lifted to int? on assignment, so a field that is present always
 				// yields a non-null reward. A reward stays null only when the field is absent and
 				// the instance already held null.
-				int? softCurrencyReward = reader.ReadInt32();
-				value.SoftCurrencyReward = softCurrencyReward;
+				value.SoftCurrencyReward = reader.ReadInt32();
 				break;
 			}
 			case 4:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int softCurrencyBalance = reader.ReadInt32();
-				value.SoftCurrencyBalance = softCurrencyBalance;
+				value.SoftCurrencyBalance = reader.ReadInt32();
 				break;
 			}
 			case 5:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int? energyReward = reader.ReadInt32();
-				value.EnergyReward = energyReward;
+				value.EnergyReward = reader.ReadInt32();
 				break;
 			}
 			case 6:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int energyBalance = reader.ReadInt32();
-				value.EnergyBalance = energyBalance;
+				value.EnergyBalance = reader.ReadInt32();
 				break;
 			}
 			case 7:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int? caseCurrencyReward = reader.ReadInt32();
-				value.CaseCurrencyReward = caseCurrencyReward;
+				value.CaseCurrencyReward = reader.ReadInt32();
 				break;
 			}
 			case 8:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int caseCurrencyBalance = reader.ReadInt32();
-				value.CaseCurrencyBalance = caseCurrencyBalance;
+				value.CaseCurrencyBalance = reader.ReadInt32();
 				break;
 			}
 			case 9:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
@@ -868,7 +829,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 					potionIngredientsReward.Add(reader.ReadString());
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				if ((object)originalIngredients != potionIngredientsReward)
+				if (originalIngredients != potionIngredientsReward)
 				{
 					value.PotionIngredientsReward = potionIngredientsReward;
 				}
@@ -876,7 +837,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			}
 			case 10:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
@@ -884,51 +845,47 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 				}
 				// The reader takes a 4-byte float here, matching the Fixed32 encoding used by
 				// Write.
-				float? levelProgressReward = reader.ReadSingle();
-				value.LevelProgressReward = levelProgressReward;
+				value.LevelProgressReward = reader.ReadSingle();
 				break;
 			}
 			case 11:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				float levelProgressBalance = reader.ReadSingle();
-				value.LevelProgressBalance = levelProgressBalance;
+				value.LevelProgressBalance = reader.ReadSingle();
 				break;
 			}
 			case 12:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int? experienceOverflowReward = reader.ReadInt32();
-				value.ExperienceOverflowReward = experienceOverflowReward;
+				value.ExperienceOverflowReward = reader.ReadInt32();
 				break;
 			}
 			case 13:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				int experienceOverflowBalance = reader.ReadInt32();
-				value.ExperienceOverflowBalance = experienceOverflowBalance;
+				value.ExperienceOverflowBalance = reader.ReadInt32();
 				break;
 			}
 			// Any unhandled field number, including 1, 2 or numbers above 13, is consumed and
 			// ignored.
 			default:
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 					ProtoReader.NoteObject(created, reader);
@@ -941,7 +898,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 		}
 		// Returns a fresh Rewards when the message carried no fields, so callers never receive
 		// null.
-		if ((object)value == null)
+		if (value == null)
 		{
 			global::Unicorn.Gateway.Api.Dto.Rewards created = new global::Unicorn.Gateway.Api.Dto.Rewards();
 			ProtoReader.NoteObject(created, reader);

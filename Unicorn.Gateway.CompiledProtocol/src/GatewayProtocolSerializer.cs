@@ -99,9 +99,8 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			{
 				// The nested read gets the current value, so a repeated field 2 is read on top of
 				// the value built so far and does not start from empty.
-				var subValue  = val;
 				var token = ProtoReader.StartSubItem(source);
-				var newVal = Read(subValue, source);
+				var newVal = Read(val, source);
 				ProtoReader.EndSubItem(token, source);
 				// A null result from the nested read leaves the previous value in place.
 				if(newVal is { }) val = newVal;
@@ -111,8 +110,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			default: source.SkipField(); break;
 		}
 		// KeyValuePair is immutable, so a new pair is built from the final key and value.
-		item = new(key, val);
-		return item;
+		return new(key, val);
 	}
 
 	/// <summary>
@@ -148,17 +146,15 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			case 1: if(source.ReadString() is { } newKey) key = newKey; break;
 			case 2:
 			{
-				var subValue  = val;
 				var token = ProtoReader.StartSubItem(source);
-				var newVal = Read(subValue, source);
+				var newVal = Read(val, source);
 				ProtoReader.EndSubItem(token, source);
 				if(newVal is { }) val = newVal;
 				break;
 			}
 			default: source.SkipField(); break;
 		}
-		item = new(key, val);
-		return item;
+		return new(key, val);
 	}
 
 	/// <summary>
@@ -194,17 +190,15 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			case 1: if(source.ReadString() is { } newKey) key = newKey; break;
 			case 2:
 			{
-				var subValue  = val;
 				var token = ProtoReader.StartSubItem(source);
-				var newVal = Read(subValue, source);
+				var newVal = Read(val, source);
 				ProtoReader.EndSubItem(token, source);
 				if(newVal is { }) val = newVal;
 				break;
 			}
 			default: source.SkipField(); break;
 		}
-		item = new(key, val);
-		return item;
+		return new(key, val);
 	}
 
 
@@ -298,17 +292,15 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			case 1: if(source.ReadString() is { } newKey) key = newKey; break;
 			case 2:
 			{
-				var subValue  = val;
 				var token = ProtoReader.StartSubItem(source);
-				var newVal = Read(subValue, source);
+				var newVal = Read(val, source);
 				ProtoReader.EndSubItem(token, source);
 				if(newVal is { }) val = newVal;
 				break;
 			}
 			default: source.SkipField(); break;
 		}
-		item = new(key, val);
-		return item;
+		return new(key, val);
 	}
 
 
@@ -346,8 +338,7 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			case 2:  val = BclHelpers.ReadDateTime(source); break;
 			default: source.SkipField(); break;
 		}
-		item = new(key, val);
-		return item;
+		return new(key, val);
 	}
 
 
@@ -384,17 +375,15 @@ public sealed partial class GatewayProtocolSerializer : TypeModel
 			case 1: if(source.ReadString() is { } newKey) key = newKey; break;
 			case 2:
 			{
-				var subValue  = val;
 				var token = ProtoReader.StartSubItem(source);
-				var newVal = Read(subValue, source);
+				var newVal = Read(val, source);
 				ProtoReader.EndSubItem(token, source);
 				if(newVal is { }) val = newVal;
 				break;
 			}
 			default: source.SkipField(); break;
 		}
-		item = new(key, val);
-		return item;
+		return new(key, val);
 	}
 
 	/// <summary>
