@@ -29,7 +29,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J1_CurrenciesAndEnergy_BalancesMoveAsEventsSay()
+        public void CurrenciesAndEnergy_BalancesMoveAsEventsSay()
         {
             var s = Apply(
                 new UserInitialised { StartingEnergy = 10, StartingHardCurrency = 20, StartingSoftCurrency = 30, StartingLevelProgress = 1.5f, GatewayBuildNumber = 7, Timestamp = T0 });
@@ -81,7 +81,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J2_LevelProgress_AddedOrSetAndConverterTurnsXpIntoProgress()
+        public void LevelProgress_AddedOrSetAndConverterTurnsXpIntoProgress()
         {
             var s = Apply(new UserProfileAggregateSnapshot { LevelProgress = 1f },
                 new AdminXpGranted { Amount = 0.5f },
@@ -99,7 +99,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J3_CasesScenesMinigames_ElementsStatesRewardsAndScores()
+        public void CasesScenesMinigames_ElementsStatesRewardsAndScores()
         {
             var s = Apply(
                 new CaseElementStarted { CaseId = "c1", ElementId = "e1", Timestamp = T0 },
@@ -160,7 +160,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J4_BeastQuests_StatesCountsAndReward()
+        public void BeastQuests_StatesCountsAndReward()
         {
             var s = Apply(new UserProfileAggregateSnapshot { HardCurrency = 5 },
                 new BeastQuestStarted { CaseId = "c", QuestId = "q" });
@@ -184,7 +184,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J5_PotionsAndUpgrades_GrantBrewConsumeUpgradeAndCheat()
+        public void PotionsAndUpgrades_GrantBrewConsumeUpgradeAndCheat()
         {
             var s = Apply(new UserProfileAggregateSnapshot { SoftCurrency = 50 },
                 new PotionGranted { PotionId = "p1", Quantity = 2 },
@@ -242,7 +242,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J6_Mailbox_ReceiveConsumeDiscard()
+        public void Mailbox_ReceiveConsumeDiscard()
         {
             var m1 = new MailboxMessage { MessageGuid = Guid.NewGuid(), Gift = new Gift { Type = GiftType.SoftCurrency } };
             var m2 = new MailboxMessage { MessageGuid = Guid.NewGuid() };
@@ -260,13 +260,13 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J7_Shop_OfferHistoryAndStarterPacks()
+        public void Shop_OfferHistoryAndStarterPacks()
         {
             var s = Apply(new UserProfileAggregateSnapshot { HardCurrency = 100 },
                 new InGameStoreOfferPurchasedV2 { StoreOfferId = "o1", HardCurrencySpent = 10, Timestamp = T0 },
                 new InGameStoreOfferPurchasedV2 { StoreOfferId = "o1", HardCurrencySpent = 10, Timestamp = T0.AddHours(1) },
                 new ExternalOfferPurchased { OfferId = "x1", ShopOfferType = ShopOfferType.StarterPack, Timestamp = T0.AddHours(2) },
-                new ShopOfferDisplayed { StoreOfferType = 1, OfferId = "o1", Timestamp = T0.AddHours(3) });
+                new ShopOfferDisplayed { StoreOfferType = (int)StoreOfferType.InGame, OfferId = "o1", Timestamp = T0.AddHours(3) });
             var inGame = s.InGameShopOffersHistory["o1"];
             Assert.Equal(2, inGame.NumberOfTimesPurchased);
             Assert.Equal(T0.AddHours(1), inGame.LastPurchaseTime);
@@ -280,7 +280,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J8_Logins_ConsecutiveDaysAndMonthlyBoard()
+        public void Logins_ConsecutiveDaysAndMonthlyBoard()
         {
             var s = Apply(
                 new UserLoggedIn { DailyLoginType = DailyBonusLoginType.DailyConsecutive },
@@ -326,7 +326,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J9_ProfileDetails_IdentityTutorialsPartnerAnalyticsVersions()
+        public void ProfileDetails_IdentityTutorialsPartnerAnalyticsVersions()
         {
             var s = Apply(
                 new IdentityChanged { FirstNameId = "f", SecondNameId = "l", IdentityType = IdentityType.Wizard },
@@ -452,8 +452,8 @@ namespace Unicorn.Gateway.Tests
         public void ShopOfferDisplayed_FirstDisplayTimeKeptOnceSet()
         {
             var s = Apply(
-                new ShopOfferDisplayed { StoreOfferType = 2, OfferId = "x", Timestamp = T0 },
-                new ShopOfferDisplayed { StoreOfferType = 2, OfferId = "x", Timestamp = T0.AddDays(1) },
+                new ShopOfferDisplayed { StoreOfferType = (int)StoreOfferType.External, OfferId = "x", Timestamp = T0 },
+                new ShopOfferDisplayed { StoreOfferType = (int)StoreOfferType.External, OfferId = "x", Timestamp = T0.AddDays(1) },
                 new ShopOfferDisplayed { StoreOfferType = 3, OfferId = "y", Timestamp = T0 });
             Assert.Equal(T0, s.ExternalShopOffersHistory["x"].FirstTimeDisplayedToUser);
             Assert.Single(s.ExternalShopOffersHistory);

@@ -118,7 +118,7 @@ namespace Unicorn.Gateway.Tests
         private static T Fill<T>(int seed = 1) => (T)Fill(typeof(T), seed);
 
         [Fact]
-        public void J10_EachEventAloneAndInsideCommandsKeepsItsTypeMembersTimestampAndActivityId()
+        public void EachEventAloneAndInsideCommandsKeepsItsTypeMembersTimestampAndActivityId()
         {
             var events = EventTypes.Select((type, key) => (DomainEvent)Fill(type, key)).ToList();
             foreach (var evnt in events)
@@ -136,7 +136,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J11_CommandsAndResponsesRoundTrip()
+        public void CommandsAndResponsesRoundTrip()
         {
             foreach (var type in new[] { typeof(ForceLinkWithFacebook), typeof(ForceCommitUserProfileChanges), typeof(LinkWithFacebook),
                 typeof(RedeemExternalOfferPurchase), typeof(RedeemExternalOfferPurchaseResponse), typeof(LoginWithDeviceId),
@@ -147,7 +147,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J12_ProfileStateRoundTripsWithEveryMemberFilled()
+        public void ProfileStateRoundTripsWithEveryMemberFilled()
         {
             var snapshot = Fill<UserProfileAggregateSnapshot>();
             Assert.NotEmpty(snapshot.Cases.Values.First().BeastQuests);
@@ -158,7 +158,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J13_LoginShopSocialAndMailboxRecordsRoundTrip()
+        public void LoginShopSocialAndMailboxRecordsRoundTrip()
         {
             foreach (var type in new[] { typeof(AskForEnergyRequest), typeof(GiveEnergyRequest), typeof(AskForEnergyResponse),
                 typeof(CurrentMonthlyLoginBoard), typeof(FacebookFriendsResult), typeof(FacebookFriendResult),
@@ -174,7 +174,7 @@ namespace Unicorn.Gateway.Tests
         }
 
         [Fact]
-        public void J14_EnumsAndKeyedPairsAtTopLevel()
+        public void EnumsAndKeyedPairsAtTopLevel()
         {
             foreach (var type in new[] { typeof(IdentityType), typeof(SceneType), typeof(ShopOfferType), typeof(TimeCheatingType),
                 typeof(DailyBonusLoginType), typeof(ForceLinkTarget), typeof(RedeemExternalOfferPurchaseStatusCode),
